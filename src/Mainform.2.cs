@@ -480,6 +480,7 @@ namespace Spelling_Tool
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select mode - EnAble Peltevel Spelling Tool";
             this.Load += new System.EventHandler(this.Mainform_Load);
+            this.Deactivate += new System.EventHandler(this.Mainform_Deactivate);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Mainform_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Mainform_KeyDown);
             this.menuStrip1.ResumeLayout(false);

@@ -300,8 +300,7 @@ namespace Spelling_Tool
 
                 case FORMMODE.RESULT:
                     this.Text = "Result Window - " + Util.GetOrgName();
-                    // No space goes between the mode name and "completed" here.
-                    grpResult.Text = _mode + "completed";
+                    grpResult.Text = _mode + " completed";
                     grpResult.Visible = true;
                     txtResult.Select();
 
