@@ -38,8 +38,7 @@ namespace Spelling_Tool
                 this.Text = "Activate Account - " + Util.GetOrgName();
             }
             lblPassword.Visible = txtPassword.Visible = _mode != "New";
-            lblNewPassword.Visible = txtNewPassword.Visible = _mode == "New" || _mode == "Edit";
-            lblConfirm.Visible = txtConfirm.Visible = txtNewPassword.Visible;
+            lblNewPassword.Visible = txtNewPassword.Visible = lblConfirm.Visible = txtConfirm.Visible = _mode == "New" || _mode == "Edit";
             txtUser.Select();
         }
 

@@ -69,17 +69,15 @@ namespace Spelling_Tool.Tests
         public static void Spoken(string text)
         {
             string log = string.Empty;
-            for (int i = 0; i < 200; i++)
+            int at = -1;
+            for (int i = 0; i < 200 && at < 0; i++)
             {
-                log = File.Exists(SpeechLog) ? File.ReadAllText(SpeechLog) : string.Empty;
-                if (log.IndexOf(text, Math.Min(_heard, log.Length)) >= 0)
-                {
-                    break;
-                }
                 Thread.Sleep(50);
+                log = File.Exists(SpeechLog) ? File.ReadAllText(SpeechLog) : string.Empty;
+                at = log.IndexOf(text, _heard);
             }
-            Assert.Contains(text, log.Substring(Math.Min(_heard, log.Length)));
-            _heard = log.IndexOf(text, _heard) + text.Length;
+            Assert.Contains(text, log.Substring(_heard));
+            _heard = at + text.Length;
         }
 
         /// <summary>
