@@ -195,7 +195,7 @@ namespace Spelling_Tool
         /// Adding new word to the database
         /// </summary>
         /// <returns>
-        /// id of the new word
+        /// id of the new word, or -1 if it could not be saved
         /// </returns>
         public int AddNew(Word wd)
         {
@@ -236,6 +236,7 @@ namespace Spelling_Tool
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 condb.Close();
+                return -1;
             }
             return id;
         }
@@ -356,24 +357,29 @@ namespace Spelling_Tool
 
             condb.Open();
 
-            for (int i = 0; i < exc.Count; i++)
+            try
             {
-                OleDbCommand dbcmd1 = 
-                    new OleDbCommand("DELETE FROM Word WHERE exercise_id=?", condb);
-                dbcmd1.Parameters.AddWithValue("exercise_id", exc[i].Id);
-                dbcmd1.ExecuteNonQuery();
+                for (int i = 0; i < exc.Count; i++)
+                {
+                    OleDbCommand dbcmd1 = 
+                        new OleDbCommand("DELETE FROM Word WHERE exercise_id=?", condb);
+                    dbcmd1.Parameters.AddWithValue("exercise_id", exc[i].Id);
+                    dbcmd1.ExecuteNonQuery();
+                }
+
+                OleDbCommand dbcmd = 
+                    new OleDbCommand("DELETE FROM Exercise WHERE category_id=?", condb);
+                dbcmd.Parameters.AddWithValue("category_id", cat.Id);
+                dbcmd.ExecuteNonQuery();
+                
+                dbcmd = new OleDbCommand("DELETE FROM Category WHERE id=?", condb);
+                dbcmd.Parameters.AddWithValue("id", cat.Id);
+                dbcmd.ExecuteNonQuery();
             }
-
-            OleDbCommand dbcmd = 
-                new OleDbCommand("DELETE FROM Exercise WHERE category_id=?", condb);
-            dbcmd.Parameters.AddWithValue("category_id", cat.Id);
-            dbcmd.ExecuteNonQuery();
-            
-            dbcmd = new OleDbCommand("DELETE FROM Category WHERE id=?", condb);
-            dbcmd.Parameters.AddWithValue("id", cat.Id);
-            dbcmd.ExecuteNonQuery();
-
-            condb.Close();
+            finally
+            {
+                condb.Close();
+            }
 
             return true;
 
@@ -386,16 +392,21 @@ namespace Spelling_Tool
         {
             condb.Open();
 
-            OleDbCommand dbcmd = 
-                new OleDbCommand("DELETE FROM Word WHERE exercise_id=?", condb);
-            dbcmd.Parameters.AddWithValue("exercise_id", exc.Id);
-            dbcmd.ExecuteNonQuery();
+            try
+            {
+                OleDbCommand dbcmd = 
+                    new OleDbCommand("DELETE FROM Word WHERE exercise_id=?", condb);
+                dbcmd.Parameters.AddWithValue("exercise_id", exc.Id);
+                dbcmd.ExecuteNonQuery();
 
-            dbcmd = new OleDbCommand("DELETE FROM Exercise WHERE id=?", condb);
-            dbcmd.Parameters.AddWithValue("id", exc.Id);
-            dbcmd.ExecuteNonQuery();
-
-            condb.Close();
+                dbcmd = new OleDbCommand("DELETE FROM Exercise WHERE id=?", condb);
+                dbcmd.Parameters.AddWithValue("id", exc.Id);
+                dbcmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                condb.Close();
+            }
 
             return true;
 
@@ -637,20 +648,27 @@ namespace Spelling_Tool
         {
             condb.Open(); // Open Connection
 
-            for (int i = 0; i < Global.wrongAns.Count; i++)
+            try
             {
-                OleDbCommand dbcmd = new OleDbCommand("INSERT INTO Wrong_Attempt (word,sentence,[user]) values (?,?,?)", condb);
-                dbcmd.Parameters.AddWithValue("word", Global.wrongAns[i].Name);
-                dbcmd.Parameters.AddWithValue("sentence", Global.wrongAns[i].Sentence);
-                dbcmd.Parameters.AddWithValue("[user]", Global.userName);
-                dbcmd.ExecuteNonQuery();
+                for (int i = 0; i < Global.wrongAns.Count; i++)
+                {
+                    OleDbCommand dbcmd = new OleDbCommand("INSERT INTO Wrong_Attempt (word,sentence,[user]) values (?,?,?)", condb);
+                    dbcmd.Parameters.AddWithValue("word", Global.wrongAns[i].Name);
+                    dbcmd.Parameters.AddWithValue("sentence", Global.wrongAns[i].Sentence);
+                    dbcmd.Parameters.AddWithValue("[user]", Global.userName);
+                    dbcmd.ExecuteNonQuery();
+                }
+                CheckDupes();
             }
-            CheckDupes();
-            condb.Close();
+            finally
+            {
+                condb.Close();
+            }
         }
 
         private void CheckDupes()
         {
+            k = 0;
             DataSet ds = new DataSet();
             OleDbDataAdapter revision = new OleDbDataAdapter("SELECT * FROM Wrong_Attempt", condb);
 

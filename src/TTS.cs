@@ -53,7 +53,7 @@ namespace Spelling_Tool
     }
 
     // This will give the proper pronunciation of the word to the TTS - separates a from a following single letter
-    a = Regex.Replace(a, @"a (?=\w\b)", "a" + s);
+    a = Regex.Replace(a, @"\ba (?=\w\b)", "a" + s);
 
     // This will make the TTS pause a little in between each sentence and make a statement end with a small pause in the voice
     for (int i = 1; i < a.Length; i++)

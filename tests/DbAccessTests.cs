@@ -68,11 +68,11 @@ namespace Spelling_Tool.Tests
             Word cat = new Word(1, "cat", "The cat sat on the mat.");
             Word dog = new Word(2, "dog", "The dog barks at night.");
             Global.wrongAns.AddRange(new[] { cat, dog });
-            new DbAccess(Global.dbpath).AddToRevisionExercise();
+            db.AddToRevisionExercise();
             Global.wrongAns.Remove(dog);
-            new DbAccess(Global.dbpath).AddToRevisionExercise();
+            db.AddToRevisionExercise();
             Global.userName = "anna";
-            new DbAccess(Global.dbpath).AddToRevisionExercise();
+            db.AddToRevisionExercise();
 
             Assert.Equal(new[] { "cat" }, db.GetWrongWords().Select(w => w.Name));
             Global.userName = "student";
