@@ -32,7 +32,7 @@ namespace Spelling_Tool
             this.btnClose.TabIndex = 3;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.button1_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // txtabt
             // 
@@ -86,8 +86,8 @@ namespace Spelling_Tool
             this.MinimizeBox = false;
             this.Name = "About_Box";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.ContactBox_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ContactBox_KeyDown);
+            this.Load += new System.EventHandler(this.About_Box_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.About_Box_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -12,7 +12,7 @@ namespace Spelling_Tool
             _mode = mode;
         }
 
-        private void ContactBox_Load(object sender, EventArgs e)
+        private void About_Box_Load(object sender, EventArgs e)
         {
             this.Text = _mode + " - " + Util.GetOrgName();
             if (_mode == "About")
@@ -35,7 +35,7 @@ namespace Spelling_Tool
             txtabt.Select(); 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
         }
@@ -60,7 +60,7 @@ namespace Spelling_Tool
             Global.OpenMail("mailto:" + Global.Link("feedback"));
         }
 
-        private void ContactBox_KeyDown(object sender, KeyEventArgs e)
+        private void About_Box_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {

@@ -128,7 +128,7 @@ namespace Spelling_Tool
             this.deleteAccountToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.O)));
             this.deleteAccountToolStripMenuItem.Size = new System.Drawing.Size(395, 30);
             this.deleteAccountToolStripMenuItem.Text = "Delete Acc&ount...";
-            this.deleteAccountToolStripMenuItem.Click += new System.EventHandler(this.cancelAccountToolStripMenuItem_Click);
+            this.deleteAccountToolStripMenuItem.Click += new System.EventHandler(this.deleteAccountToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -265,8 +265,8 @@ namespace Spelling_Tool
             this.lstExType.Name = "lstExType";
             this.lstExType.Size = new System.Drawing.Size(675, 479);
             this.lstExType.TabIndex = 0;
-            this.lstExType.DoubleClick += new System.EventHandler(this.lstExtype_DoubleClick);
-            this.lstExType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstExtype_KeyDown);
+            this.lstExType.DoubleClick += new System.EventHandler(this.lstExType_DoubleClick);
+            this.lstExType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstExType_KeyDown);
             // 
             // grpCategory
             // 
@@ -292,8 +292,8 @@ namespace Spelling_Tool
             this.lstCategory.Name = "lstCategory";
             this.lstCategory.Size = new System.Drawing.Size(675, 479);
             this.lstCategory.TabIndex = 19;
-            this.lstCategory.DoubleClick += new System.EventHandler(this.lstTopics_DoubleClick);
-            this.lstCategory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstTopics_KeyDown);
+            this.lstCategory.DoubleClick += new System.EventHandler(this.lstCategory_DoubleClick);
+            this.lstCategory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstCategory_KeyDown);
             // 
             // grpWord
             // 

@@ -600,7 +600,7 @@ namespace Spelling_Tool
             }
         }
 
-        private void lstExtype_KeyDown(object sender, KeyEventArgs e)
+        private void lstExType_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
@@ -608,7 +608,7 @@ namespace Spelling_Tool
             }
         }
 
-        private void lstTopics_KeyDown(object sender, KeyEventArgs e)
+        private void lstCategory_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
@@ -674,12 +674,12 @@ namespace Spelling_Tool
             ModeToExType();
         }
 
-        private void lstExtype_DoubleClick(object sender, EventArgs e)
+        private void lstExType_DoubleClick(object sender, EventArgs e)
         {
             ExTypeToCat();
         }
 
-        private void lstTopics_DoubleClick(object sender, EventArgs e)
+        private void lstCategory_DoubleClick(object sender, EventArgs e)
         {
             CatToExc();
         }
@@ -1325,10 +1325,9 @@ namespace Spelling_Tool
         private void ShowResult()
         {
             double MinutesDbl = _iTime2 / 60.0;
-            // Despite the name this is the whole minutes: floor(_iTime2 / 60).
-            double secondsCalc = Math.Floor(MinutesDbl);
+            double wholeMinutes = Math.Floor(MinutesDbl);
             int iSeconds = _iTime2 % 60;
-            txtResult.Text = "TOTAL SCORE - " + _correctAnsText.Count + " out of " + (_wrongAnsText.Count + _correctAnsText.Count) + " (" + secondsCalc + " minutes " + iSeconds + " seconds)";
+            txtResult.Text = "TOTAL SCORE - " + _correctAnsText.Count + " out of " + (_wrongAnsText.Count + _correctAnsText.Count) + " (" + wholeMinutes + " minutes " + iSeconds + " seconds)";
             if (_wrongAnsText.Count > 0)
             {
                 txtResult.Text = txtResult.Text + "\r\n\r\n\r\nTHE FOLLOWING ANSWERS ARE INCORRECT.\r\n";
@@ -1579,7 +1578,7 @@ namespace Spelling_Tool
             Global.Register("Edit", this);
         }
 
-        private void cancelAccountToolStripMenuItem_Click(object sender, EventArgs e)
+        private void deleteAccountToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Global.Register("Delete", this);
         }

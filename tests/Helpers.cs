@@ -90,10 +90,10 @@ namespace Spelling_Tool.Tests
             form.Show();
             Get<ListBox>(form, "lstMode").SelectedIndex = mode;
             Call(form, "lstMode_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Call(form, "lstExtype_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Call(form, "lstExType_KeyDown", null, new KeyEventArgs(Keys.Enter));
             ListBox categories = Get<ListBox>(form, "lstCategory");
             categories.SelectedIndex = category < 0 ? categories.Items.Count - 1 : category;
-            Call(form, "lstTopics_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Call(form, "lstCategory_KeyDown", null, new KeyEventArgs(Keys.Enter));
             Call(form, "lstExercise_KeyDown", null, new KeyEventArgs(Keys.Enter));
             return form;
         }
