@@ -43,12 +43,9 @@ namespace Spelling_Tool
 
             List<Category> cats = new List<Category>();
 
-            int x = 0;
-            
             while (dbrow.Read())
             {
                 cats.Add(new Category(Convert.ToInt32(dbrow[0]), dbrow[1].ToString()));
-                x++;
             }
 
             condb.Close();
@@ -72,12 +69,9 @@ namespace Spelling_Tool
 
             List<Exercise> exe = new List<Exercise>();
 
-            int x = 0;
-
             while(dbrow.Read())
             {
                 exe.Add(new Exercise(Convert.ToInt32(dbrow[0]), Convert.ToInt32(dbrow[1]), dbrow[2].ToString()));
-                x++;
             }
 
             condb.Close();
@@ -101,13 +95,10 @@ namespace Spelling_Tool
 
             List<Word> wrd = new List<Word>();
 
-            int x = 0;
-
             while(dbrow.Read())
             {
                 wrd.Add(new Word(Convert.ToInt32(dbrow[0]), Convert.ToInt32(dbrow[1]),
                     dbrow[2].ToString(), dbrow[3].ToString(), dbrow[4].ToString()));
-                x++;
             }
 
             condb.Close();
@@ -487,10 +478,10 @@ namespace Spelling_Tool
             cur_pass.Fill(ds, "Users");
 
             // Create datatable over table in the dataset
-            DataTable test = ds.Tables["Users"];
+            DataTable users = ds.Tables["Users"];
 
-            // Create array of relewvant rows
-            DataRow[] password = test.Select("[user]='" + (username ?? String.Empty).Replace("'", "''") + "'");
+            // Create array of relevant rows
+            DataRow[] password = users.Select("[user]='" + (username ?? String.Empty).Replace("'", "''") + "'");
 
             if (password.Length < 1)
             {
@@ -569,13 +560,10 @@ namespace Spelling_Tool
 
             List<Word> wrd = new List<Word>();
 
-            int x = 0;
-
             while (dbrow.Read())
             {
                 wrd.Add(new Word(Convert.ToInt32(dbrow[0]),
                     dbrow[1].ToString(), dbrow[2].ToString()));
-                x++;
             }
 
             condb.Close();
@@ -628,12 +616,12 @@ namespace Spelling_Tool
             lastuser.Fill(ds, "Users");
 
             // Create datatable over table in the dataset
-            DataTable test = ds.Tables["Users"];
+            DataTable users = ds.Tables["Users"];
 
-            // Create array of relewvant rows
-            DataRow[] password = test.Select("weight='1'");
+            // Create array of relevant rows
+            DataRow[] lastUsers = users.Select("weight='1'");
 
-            if (password.Length < 1)
+            if (lastUsers.Length < 1)
             {
                 condb.Close();
                 return "student";
@@ -641,7 +629,7 @@ namespace Spelling_Tool
 
             condb.Close();
 
-            return password[0][0].ToString();
+            return lastUsers[0][0].ToString();
         }
 
         public void AddToRevisionExercise()
