@@ -4,27 +4,24 @@ namespace Spelling_Tool
 {
     class Encryption
     {
-        public string HashEncrypt(string x)
+        public string HashEncrypt(string text)
         {
-            double pi = 3.141592653589793;
-            double hash = Hash(x);
-            double pi_x = hash * hash / pi;
+            double hash = Hash(text);
+            double pi_x = hash * hash / Math.PI;
             double encrypted = Math.Floor(pi_x);
             return encrypted.ToString();
         }
 
-        public string Encrypt(double y)
+        public string Encrypt(double value)
         {
-            double pi = 3.141592653589793;
-            double hash = y;
-            double pi_x = hash * hash / pi;
+            double pi_x = value * value / Math.PI;
             double encrypted = Math.Floor(pi_x);
             return encrypted.ToString();
         }
 
-        public int Hash(string z)
+        public int Hash(string text)
         {
-            int hash = z.GetHashCode() % 100000;
+            int hash = text.GetHashCode() % 100000;
             if (hash < 0)
                 hash *= -1;
             return hash;
