@@ -370,8 +370,7 @@ namespace Spelling_Tool
 
                 for (int i = 0; i < iRev; i++)
                 {
-                    int iTemp = i + 1;
-                    lstExercise.Items.Add("Exercise " + iTemp);
+                    lstExercise.Items.Add("Exercise " + (i + 1));
                 }
             }
             return lstExercise.Items.Count;

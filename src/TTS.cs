@@ -1,15 +1,10 @@
-using Spelling_Tool;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Windows;
 using System.Windows.Forms;
 using System.Configuration;
-using System.Media;
 using System.Text.RegularExpressions;
 using System.IO;
-using System.Data.OleDb;
-using System.Data.SqlClient;
 
 namespace Spelling_Tool
 {
@@ -129,9 +124,7 @@ namespace Spelling_Tool
    Mainform s = new Mainform();
 
    // Lower-casing before the split makes the letter checks work for upper-case input too.
-   string chop = s.ChopWord(term.ToLower(), "break");
-   string chop1 = chop.ToLower();
-   string[] words = chop1.Split(' ');
+   string[] words = s.ChopWord(term.ToLower(), "break").ToLower().Split(' ');
    string buffer = string.Empty;
 
    // Checks which phonetics method is enabled and then builds the phonetics of the word
